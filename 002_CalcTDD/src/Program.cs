@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Calculator;
 using Xunit;
 
@@ -168,5 +170,31 @@ public class Program
 
     //Then
     Assert.Equal(expected, result); 
+  }
+
+  [Theory]
+  [InlineData("+ 1")]
+  [InlineData("+ 1 2 3")]
+  [InlineData("+ 1 x")]
+  public void GIVEN_malformed_input_WHEN_run_THEN_throw(string input)
+  {
+    var cl = new CalculatorPolska();
+
+    Assert.ThrowsAny<Exception>(() => cl.Calculate(input));
+  }
+
+  [Fact]
+  public void GIVEN_decimal_number_and_comma_culture_WHEN_run_mul_THEN_read_dot()
+  {
+    var culture = CultureInfo.CurrentCulture;
+    CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+    try
+    {
+      Assert.Equal(5, new CalculatorPolska().Calculate("* 2.5 2"));
+    }
+    finally
+    {
+      CultureInfo.CurrentCulture = culture;
+    }
   }
 }
