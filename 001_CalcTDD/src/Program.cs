@@ -39,17 +39,17 @@ namespace CalcTDD
         }
 
         [Fact]
-        public void GIVEN_three_positive_numbers_WHEN_run_sum_div_THEN_return_positive()
+        public void GIVEN_three_positive_numbers_WHEN_run_sum_sub_THEN_return_positive()
         {
         }
 
         [Fact]
-        public void GIVEN_three_positive_numbers_WHEN_run_div_div_THEN_return_positive()
+        public void GIVEN_three_positive_numbers_WHEN_run_sub_sub_THEN_return_positive()
         {
         }
 
         [Fact]
-        public void GIVEN_three_positive_numbers_WHEN_run_div_mul_THEN_return_positive()
+        public void GIVEN_three_positive_numbers_WHEN_run_sub_mul_THEN_return_positive()
         {
         }
 

@@ -94,7 +94,7 @@ public class Program
   /// operand order would give 4.
   /// </summary>
   [Fact]
-  public void GIVEN_three_positive_numbers_WHEN_run_sum_div_THEN_return_positive()
+  public void GIVEN_three_positive_numbers_WHEN_run_sum_sub_THEN_return_positive()
   {
     // Given
     var input = "+ - 1 2 3";
@@ -110,7 +110,7 @@ public class Program
   }
 
   [Fact]
-  public void GIVEN_three_positive_numbers_WHEN_run_div_div_THEN_return_positive()
+  public void GIVEN_three_positive_numbers_WHEN_run_sub_sub_THEN_return_positive()
   {
     // Given
     var input = "- - 7 2 3";
@@ -129,7 +129,7 @@ public class Program
   /// An operator may follow an operand: "- 7 * 2 3" is 7 - (2*3) = 1.
   /// </summary>
   [Fact]
-  public void GIVEN_three_positive_numbers_WHEN_run_div_mul_THEN_return_positive()
+  public void GIVEN_three_positive_numbers_WHEN_run_sub_mul_THEN_return_positive()
   {
     // Given
     var input = "- 7 * 2 3";
